@@ -1,0 +1,7 @@
+namespace KFC_Xam
+{
+	public interface IAudio
+	{
+		void PlayAudioFile(string fileName);
+	}
+}

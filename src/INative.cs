@@ -1,0 +1,7 @@
+namespace KFC_Xam
+{
+	public interface INative
+	{
+		void RateAndReview();
+	}
+}
