@@ -79,7 +79,7 @@ namespace KFC_Xam {
 
 		private async void CheckCorrectAnswer(object sender){
 			
-			if (((sender as Image).Source as FileImageSource).File.Contains(lstFruits [questionRandom].Name)) {
+			if (((sender as Image).Source as FileImageSource).File.Contains(lstFruits [questionRandom].Image)) {
 				DependencyService.Get<IAudio>().PlayAudioFile(appreciationSound);
 				await Task.Run(async () => {
 					await Task.Delay(1200);

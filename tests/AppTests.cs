@@ -102,9 +102,16 @@ namespace KFC_Xam.Tests {
 
 		Fruit Asked () => fruits.FirstOrDefault (x => "Sounds/" + x.Name + ".mp3" == LastPlayed ());
 
-		[Fact]
-		public async Task QuizBuzzesAWrongTapAndPraisesTheRightOneThenAsksAgain () {
+		[Theory]
+		[InlineData (null)]
+		[InlineData ("Kiwi Fruit")]
+		public async Task QuizBuzzesAWrongTapAndPraisesTheRightOneThenAsksAgain (string name) {
 			Tap ("Quiz.png");
+			//Open the quiz again until it asks for the fruit named
+			for (var round = 0; round < 2000 && name != null && Asked ().Name != name; round++) {
+				Tap ("Menu.png");
+				Tap ("Quiz.png");
+			}
 			var shown = Shown ();
 			var asked = Asked ();
 			Assert.Equal (6, shown.Distinct ().Count ());
