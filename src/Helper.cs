@@ -138,7 +138,7 @@ namespace KFC_Xam{
 			lstFruits.Add (new Fruit () {
 				Name = "Peach",
 				Image = "Peach.png",
-				About = "Pear is pear-shaped with a distinct waist tapering to the stem. It comes in various sizes, shapes and colours. The skin of pear is slightly rough, yellowish when ripe, and encloses a crisp, juicy, white flesh. The seeds are contained in the chamber in center of fruit. The flesh color is white to creamy-white."
+				About = "Peach is round with a shallow groove running down one side. Its thin skin is soft and fuzzy, yellow to orange with a red blush. The flesh is sweet and juicy, yellow or white, around a single large, hard, wrinkled stone in the center. Its size can vary from 2 to 3 inches."
 			});
 
 			lstFruits.Add (new Fruit () {
@@ -156,7 +156,7 @@ namespace KFC_Xam{
 			lstFruits.Add (new Fruit () {
 				Name = "Plum",
 				Image = "Plum.png",
-				About = "Pear is pear-shaped with a distinct waist tapering to the stem. It comes in various sizes, shapes and colours. The skin of pear is slightly rough, yellowish when ripe, and encloses a crisp, juicy, white flesh. The seeds are contained in the chamber in center of fruit. The flesh color is white to creamy-white."
+				About = "Plum is round to oval with a smooth skin that is purple, red, yellow or green, often with a whitish bloom. The flesh is juicy and sweet to tart, around a single hard, flattened stone in the center. Its size can vary from 1 to 3 inches."
 			});
 
 			lstFruits.Add (new Fruit () {

@@ -127,13 +127,18 @@ namespace KFC_Xam.Tests {
 			Assert.NotNull (Asked ());
 		}
 
-		[Fact]
-		public void ChartShowsTheTappedFruitAndCloseHidesIt () {
+		[Theory]
+		[InlineData ("Mango")]
+		[InlineData ("Peach")]
+		[InlineData ("Plum")]
+		public void ChartShowsTheTappedFruitAndCloseHidesIt (string name) {
 			Tap ("Chart.png");
 			Assert.Equal (fruits.Select (x => "Images/Chart/" + x.Image), Images ().Skip (1).Select (File));
-			Tap ("Images/Chart/Mango.png");
-			Assert.Equal ("Mango", Field<Label> ("title").Text);
-			Assert.Equal (fruits.Single (x => x.Name == "Mango").About, Field<Label> ("description").Text);
+			Tap ("Images/Chart/" + name + ".png");
+			Assert.Equal (name, Field<Label> ("title").Text);
+			Assert.Equal (fruits.Single (x => x.Name == name).About, Field<Label> ("description").Text);
+			//The description tells of the fruit itself
+			Assert.StartsWith (name + " is", Field<Label> ("description").Text);
 			Assert.True (Field<StackLayout> ("dialogText").IsVisible);
 			Assert.Equal (Color.White, Field<Grid> ("dialogGrid").BackgroundColor);
 			Tap ("Close.png");
